@@ -1,9 +1,7 @@
 using System;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
-using UnityEngine;
 
 /// <summary>
 /// Managed proxy for a native Dictionary subclass that holds a cap and a queue of keys.
