@@ -197,7 +197,8 @@ namespace GameAssembly
             return str;
         }
 
-        public static ReadOnlySpan<char> Chars(IntPtr str) => new((void*)(str + 20), *(int*)(str + 16));
+        public static ReadOnlySpan<char> Chars(IntPtr str) =>
+            str != IntPtr.Zero ? new((void*)(str + 20), *(int*)(str + 16)) : throw new NullReferenceException();
 
         public static string ToManaged(IntPtr str) => str == IntPtr.Zero ? null : new string(Chars(str));
 
