@@ -42,12 +42,12 @@ namespace Il2CppSystem
         }
 
         public RuntimeTypeHandle TypeHandle =>
-            new RuntimeTypeHandle { value = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + Mscorlib.TypeHandle.Offset) };
+            new RuntimeTypeHandle { value = NativeRuntime.At<IntPtr>(IL2CPP.Il2CppObjectBaseToPtrNotNull(this), Mscorlib.TypeHandle) };
 
         public static Type internal_from_handle(IntPtr handle)
         {
             var type = NativeRuntime.New(Mscorlib.RuntimeType);
-            *(IntPtr*)(type + Mscorlib.TypeHandle.Offset) = handle;
+            NativeRuntime.At<IntPtr>(type, Mscorlib.TypeHandle) = handle;
             return new Type(type);
         }
 

@@ -2,6 +2,7 @@
 // reach, each with the methods, by token, that the proxies call, doing the work that their names
 // give.
 using System;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -10,6 +11,8 @@ namespace GameAssembly
     public static unsafe class FacepunchSystem
     {
         public const string Dll = "Facepunch.System.dll";
+        /// <summary>The value that the stand-in chooses for NativeMemoryStream.MaxSupportedCapacity.</summary>
+        public const int MaxSupportedCapacity = 1 << 30;
 
         internal static void Register()
         {
@@ -25,6 +28,72 @@ namespace GameAssembly
                 c.Method(100663800, ".ctor", 0, (self, args) => IntPtr.Zero);
             });
             RegisterStringView();
+            RegisterNativeMemoryStream();
+            // The game's hidden data blocks: held zeroed, their contents are not the stand-in's to give.
+            NativeRuntime.Register(Dll, "", "<PrivateImplementationDetails>", false, c =>
+            {
+                c.Field("33DAA2024789BBE75E9FAFC0E6CFCF187E27AF96F92D0E750C6F9C629B27EC8B", DataBlock(c, 1321), isStatic: true);
+                c.Field("E04CF4E7B5705BF86CF6A99EADE3BF274DEEAA7EE832A780C0A5A44A8D4BA701", DataBlock(c, 2620), isStatic: true);
+                c.Field("F414E3C64B35796CE529E5236D65E8E9224860A46100250E1BF3020F76F479D3", DataBlock(c, 146), isStatic: true);
+            });
+        }
+
+        private static NativeClass DataBlock(NativeClass outer, int size) =>
+            outer.Nest("__StaticArrayInitTypeSize=" + size, true, c => c.Size += size);
+
+        /// <summary>A System.IO.Stream over a NativeArray of bytes that grows as it is written to.</summary>
+        private static void RegisterNativeMemoryStream()
+        {
+            NativeRuntime.Register(Dll, "Facepunch", "NativeMemoryStream", false, c =>
+            {
+                c.Extends(Mscorlib.Stream);
+                var bufferType = UnityCollections.NativeArray.Close(Mscorlib.Byte);
+                var buffer = c.Field("_buffer", bufferType);
+                var capacity = c.Field("_capacity", Mscorlib.Int32);
+                var length = c.Field("_length", Mscorlib.Int32);
+                var position = c.Field("_position", Mscorlib.Int32);
+                var disposeArray = c.Field("_disposeArray", Mscorlib.Boolean);
+                var allocator = c.Field("_allocator", UnityCollections.Allocator);
+                var maxSupportedCapacity = c.Field("MaxSupportedCapacity", Mscorlib.Int32, isStatic: true);
+                c.StaticInit = () => *(int*)maxSupportedCapacity.StaticAddress = MaxSupportedCapacity;
+                // The buffer's pointer, length and allocator, as NativeArray`1 lays them out.
+                ref IntPtr Data(IntPtr self) => ref NativeRuntime.At<IntPtr>(self, buffer);
+                void Allocate(IntPtr self, int size)
+                {
+                    var old = Data(self);
+                    Data(self) = (IntPtr)NativeMemory.AllocZeroed((nuint)size);
+                    if (old != IntPtr.Zero)
+                        Buffer.MemoryCopy((void*)old, (void*)Data(self), size, NativeRuntime.At<int>(self, length));
+                    NativeRuntime.At<int>(self, buffer, 8) = size;
+                    NativeRuntime.At<int>(self, capacity) = size;
+                }
+                c.Method(100663642, ".ctor", 3, (self, args) =>
+                {
+                    Allocate(self, *(int*)args[0]);
+                    NativeRuntime.At<int>(self, buffer, 12) = NativeRuntime.At<int>(self, allocator) = *(int*)args[1];
+                    NativeRuntime.At<bool>(self, disposeArray) = *(bool*)args[2];
+                    return IntPtr.Zero;
+                });
+                c.Method(100663643, "get_Buffer", 0, (self, args) => NativeRuntime.Box(bufferType, (void*)(self + buffer.Offset)));
+                c.Method(100663644, "get_CanRead", 0, (self, args) => NativeRuntime.Box(Data(self) != IntPtr.Zero));
+                c.Method(100663645, "get_CanSeek", 0, (self, args) => NativeRuntime.Box(Data(self) != IntPtr.Zero));
+                c.Method(100663646, "get_CanWrite", 0, (self, args) => NativeRuntime.Box(Data(self) != IntPtr.Zero));
+                c.Method(100663647, "get_Length", 0, (self, args) => NativeRuntime.Box((long)NativeRuntime.At<int>(self, length)));
+                c.Method(100663648, "get_Position", 0, (self, args) => NativeRuntime.Box((long)NativeRuntime.At<int>(self, position)));
+                c.Method(100663650, "Flush", 0, (self, args) => IntPtr.Zero);
+                c.Method(100663654, "Write", 3, (self, args) =>
+                {
+                    var array = NotNull((IntPtr)args[0], "buffer");
+                    var bytes = new ReadOnlySpan<byte>(NativeRuntime.ArrayData(array), NativeRuntime.ArrayLength(array)).Slice(*(int*)args[1], *(int*)args[2]);
+                    ref int at = ref NativeRuntime.At<int>(self, position);
+                    if (at + bytes.Length > NativeRuntime.At<int>(self, capacity))
+                        Allocate(self, Math.Max(at + bytes.Length, 2 * NativeRuntime.At<int>(self, capacity)));
+                    bytes.CopyTo(new Span<byte>((void*)(Data(self) + at), bytes.Length));
+                    at += bytes.Length;
+                    NativeRuntime.At<int>(self, length) = Math.Max(NativeRuntime.At<int>(self, length), at);
+                    return IntPtr.Zero;
+                });
+            });
         }
 
         private static NativeClass stringView;
@@ -38,7 +107,7 @@ namespace GameAssembly
                 source = c.Field("_source", Mscorlib.String);
                 start = c.Field("_start", Mscorlib.Int32);
                 end = c.Field("_end", Mscorlib.Int32);
-                c.Method(100663730, "get_Length", 0, (self, args) => NativeRuntime.Box(Int(self, end) - Int(self, start)));
+                c.Method(100663730, "get_Length", 0, (self, args) => NativeRuntime.Box(Field<int>(self, end) - Field<int>(self, start)));
                 c.Method(100663732, ".ctor", 1, (self, args) =>
                 {
                     ViewWhole(self, (IntPtr)args[0]);
@@ -87,17 +156,17 @@ namespace GameAssembly
         }
 
         /// <summary>A field of the StringView whose unboxed data is at data.</summary>
-        private static ref int Int(IntPtr data, NativeField field) => ref *(int*)(data - NativeRuntime.HeaderSize + field.Offset);
+        private static ref T Field<T>(IntPtr data, NativeField field) where T : unmanaged => ref NativeRuntime.At<T>(data - NativeRuntime.HeaderSize, field);
 
         private static void ViewWhole(IntPtr data, IntPtr str)
         {
-            *(IntPtr*)(data - NativeRuntime.HeaderSize + source.Offset) = NotNull(str, "source");
-            Int(data, start) = 0;
-            Int(data, end) = *(int*)(str + 16);
+            Field<IntPtr>(data, source) = NotNull(str, "source");
+            Field<int>(data, start) = 0;
+            Field<int>(data, end) = NativeRuntime.Chars(str).Length;
         }
 
         private static ReadOnlySpan<char> View(IntPtr data) =>
-            NativeRuntime.Chars(*(IntPtr*)(data - NativeRuntime.HeaderSize + source.Offset))[Int(data, start)..Int(data, end)];
+            NativeRuntime.Chars(Field<IntPtr>(data, source))[Field<int>(data, start)..Field<int>(data, end)];
 
         private static IntPtr NotNull(IntPtr obj, string name) => obj != IntPtr.Zero ? obj : throw new ArgumentNullException(name);
 

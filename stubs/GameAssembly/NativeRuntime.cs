@@ -166,6 +166,9 @@ namespace GameAssembly
         public static IntPtr Close(string assembly, string ns, string name, params IntPtr[] arguments) =>
             Find(assembly, ns, name).Close(arguments.Select(From<NativeClass>).ToArray()).Handle;
 
+        /// <summary>An instance field of an object (for a value type's unboxed data, pass data - HeaderSize).</summary>
+        public static ref T At<T>(IntPtr obj, NativeField field, int inField = 0) where T : unmanaged => ref *(T*)(obj + field.Offset + inField);
+
         public static IntPtr New(NativeClass klass)
         {
             var obj = (IntPtr)NativeMemory.AllocZeroed((nuint)klass.Size);
@@ -215,7 +218,7 @@ namespace GameAssembly
         public static void* ArrayData(IntPtr array) => (void*)(array + 32);
 
         public static string ExceptionMessage(IntPtr exception) =>
-            ToManaged(*(IntPtr*)(exception + Mscorlib.ExceptionMessage.Offset));
+            ToManaged(At<IntPtr>(exception, Mscorlib.ExceptionMessage));
 
         /// <summary>Runs a native method; an exception that it throws becomes a native System.Exception in exc.</summary>
         public static IntPtr Invoke(IntPtr method, IntPtr self, void** args, ref IntPtr exc)
@@ -229,7 +232,7 @@ namespace GameAssembly
             catch (Exception e)
             {
                 var exception = New(Mscorlib.Exception);
-                *(IntPtr*)(exception + Mscorlib.ExceptionMessage.Offset) = NewString(e.Message);
+                At<IntPtr>(exception, Mscorlib.ExceptionMessage) = NewString(e.Message);
                 exc = exception;
                 return IntPtr.Zero;
             }

@@ -83,10 +83,11 @@ namespace Facepunch.Crypt
 public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
 {
     /// <summary>
-    /// These structs declare no managed fields. They only register a native class pointer, looked
-    /// up by the nested type's native name.
+    /// These structs declare no managed fields: each takes the size of its native type, so a read
+    /// copies the whole block. They register a native class pointer, looked up by the nested
+    /// type's native name.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Explicit, Size = 146)]
     [ObfuscatedName("<PrivateImplementationDetails>/__StaticArrayInitTypeSize=146")]
     public struct ValueTypeNPrivateSealed0
     {
@@ -97,7 +98,7 @@ public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
         }
     }
     
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Explicit, Size = 1321)]
     [ObfuscatedName("<PrivateImplementationDetails>/__StaticArrayInitTypeSize=1321")]
     public struct ValueTypeNPrivateSealed1
     {
@@ -107,7 +108,7 @@ public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
         }
     }
     
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Explicit, Size = 2620)]
     [ObfuscatedName("<PrivateImplementationDetails>/__StaticArrayInitTypeSize=2620")]
     public struct ValueTypeNPrivateSealed2
     {
