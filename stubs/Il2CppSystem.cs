@@ -132,6 +132,11 @@ namespace Il2CppSystem.Collections.Generic
 
     public class Dictionary<TKey, TValue> : Object
     {
+        static Dictionary()
+        {
+            Il2CppClassPointerStore<Dictionary<TKey, TValue>>.NativeClassPtr = NativeRuntime.Close(Mscorlib.Dll, "System.Collections.Generic", "Dictionary`2", Il2CppClassPointerStore<TKey>.NativeClassPtr, Il2CppClassPointerStore<TValue>.NativeClassPtr);
+        }
+
         public Dictionary(IntPtr pointer)
             : base(pointer)
         {

@@ -29,6 +29,9 @@ namespace GameAssembly
             });
             RegisterStringView();
             RegisterNativeMemoryStream();
+            RegisterIntrusive("IntrusiveLinkedList`1", "ILinkedListNode`1", "next", 100663378, ordered: false);
+            RegisterIntrusive("IntrusiveMinHeap`1", "IMinHeapNode`1", "child", 100663383, ordered: true);
+            RegisterLimitCollections();
             // The game's hidden data blocks: held zeroed, their contents are not the stand-in's to give.
             NativeRuntime.Register(Dll, "", "<PrivateImplementationDetails>", false, c =>
             {
@@ -40,6 +43,124 @@ namespace GameAssembly
 
         private static NativeClass DataBlock(NativeClass outer, int size) =>
             outer.Nest("__StaticArrayInitTypeSize=" + size, true, c => c.Size += size);
+
+        /// <summary>
+        /// A value type whose nodes link themselves through the node interface's link (tokens:
+        /// get_Empty, Add, Pop, then the interface's getter and setter, then get_order). A linked
+        /// list adds at its head; a min-heap keeps its nodes in order, lowest first.
+        /// </summary>
+        private static void RegisterIntrusive(string name, string nodeName, string link, int token, bool ordered)
+        {
+            var node = NativeRuntime.Register(Dll, "", nodeName, false, c =>
+            {
+                c.Method(token + 3, "get_" + link, 0, null);
+                c.Method(token + 4, "set_" + link, 1, null);
+                if (ordered)
+                    c.Method(token + 5, "get_order", 0, null);
+            });
+            NativeRuntime.Register(Dll, "", name, true, c =>
+            {
+                var nodeType = node.Close(c.Arguments);
+                var head = c.Field("head", c.Arguments[0]);
+                IntPtr getLink = nodeType.Methods[token + 3].Handle, setLink = nodeType.Methods[token + 4].Handle;
+                ref IntPtr Head(IntPtr self) => ref Field<IntPtr>(self, head);
+                int Order(IntPtr n) => *(int*)(NativeRuntime.CallVirtual(n, nodeType.Methods[token + 5].Handle) + NativeRuntime.HeaderSize);
+                c.Method(token, "get_Empty", 0, (self, args) => NativeRuntime.Box(Head(self) == IntPtr.Zero));
+                c.Method(token + 1, "Add", 1, (self, args) =>
+                {
+                    IntPtr added = (IntPtr)args[0], before = IntPtr.Zero, after = Head(self);
+                    while (ordered && after != IntPtr.Zero && Order(after) <= Order(added))
+                        after = NativeRuntime.CallVirtual(before = after, getLink);
+                    NativeRuntime.CallVirtual(added, setLink, after);
+                    if (before == IntPtr.Zero)
+                        Head(self) = added;
+                    else
+                        NativeRuntime.CallVirtual(before, setLink, added);
+                    return IntPtr.Zero;
+                });
+                c.Method(token + 2, "Pop", 0, (self, args) =>
+                {
+                    var top = Head(self);
+                    if (top != IntPtr.Zero)
+                    {
+                        Head(self) = NativeRuntime.CallVirtual(top, getLink);
+                        NativeRuntime.CallVirtual(top, setLink, IntPtr.Zero);
+                    }
+                    return top;
+                });
+            });
+        }
+
+        /// <summary>
+        /// LimitList`1 and LimitDictionary`2: a List`1 and a Dictionary`2 that queue what is added
+        /// in entries and, past maxCapacity, drop the oldest entry.
+        /// </summary>
+        private static void RegisterLimitCollections()
+        {
+            NativeRuntime.Register(Dll, "", "LimitList`1", false, c =>
+            {
+                var item = c.Arguments[0];
+                c.Extends(Mscorlib.List.Close(item));
+                var record = Limit(c, 100663391, item);
+                void Add(IntPtr self, long slot)
+                {
+                    var items = Mscorlib.Sequence(self);
+                    items.Add(slot);
+                    int index = record(self, slot) is long oldest ? items.FindIndex(s => Mscorlib.Key(item, s).Equals(Mscorlib.Key(item, oldest))) : -1;
+                    if (index >= 0)
+                        items.RemoveAt(index);
+                }
+                c.Method(100663392, "Add", 1, (self, args) =>
+                {
+                    Add(self, Mscorlib.Slot(item, args[0]));
+                    return IntPtr.Zero;
+                });
+                c.Method(100663393, "AddRange", 1, (self, args) =>
+                {
+                    foreach (var slot in Mscorlib.Sequence((IntPtr)args[0]).ToArray())
+                        Add(self, slot);
+                    return IntPtr.Zero;
+                });
+            });
+            NativeRuntime.Register(Dll, "", "LimitDictionary`2", false, c =>
+            {
+                var key = c.Arguments[0];
+                c.Extends(Mscorlib.Dictionary.Close(c.Arguments));
+                var record = Limit(c, 100663389, key);
+                c.Method(100663390, "Add", 2, (self, args) =>
+                {
+                    var map = Mscorlib.Map(self);
+                    long added = Mscorlib.Slot(key, args[0]);
+                    map.Add(Mscorlib.Key(key, added), Mscorlib.Slot(c.Arguments[1], args[1]));
+                    if (record(self, added) is long oldest)
+                        map.Remove(Mscorlib.Key(key, oldest));
+                    return IntPtr.Zero;
+                });
+            });
+        }
+
+        /// <summary>
+        /// Adds the fields maxCapacity and entries (a Queue`1) and the constructor(int) that sets
+        /// them; gives the call that queues an added entry and, past the cap, dequeues the oldest.
+        /// </summary>
+        private static Func<IntPtr, long, long?> Limit(NativeClass c, int constructorToken, NativeClass entry)
+        {
+            var maxCapacity = c.Field("maxCapacity", Mscorlib.Int32);
+            var queueType = Mscorlib.Queue.Close(entry);
+            var entries = c.Field("entries", queueType);
+            c.Method(constructorToken, ".ctor", 1, (self, args) =>
+            {
+                NativeRuntime.At<int>(self, maxCapacity) = *(int*)args[0];
+                NativeRuntime.At<IntPtr>(self, entries) = NativeRuntime.New(queueType);
+                return IntPtr.Zero;
+            });
+            return (self, added) =>
+            {
+                var queue = NativeRuntime.At<IntPtr>(self, entries);
+                Mscorlib.Sequence(queue).Add(added);
+                return Mscorlib.Sequence(queue).Count > NativeRuntime.At<int>(self, maxCapacity) ? Mscorlib.Dequeue(queue) : null;
+            };
+        }
 
         /// <summary>A System.IO.Stream over a NativeArray of bytes that grows as it is written to.</summary>
         private static void RegisterNativeMemoryStream()
