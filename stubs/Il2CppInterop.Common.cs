@@ -8,10 +8,7 @@ namespace Il2CppInterop.Common.Attributes
     {
         public CallerCountAttribute(int count)
         {
-            Count = count;
         }
-
-        public int Count { get; }
     }
 
     public class CachedScanResultsAttribute : Attribute
@@ -28,9 +25,6 @@ namespace Il2CppInterop.Common.Attributes
     {
         public ObfuscatedNameAttribute(string obfuscatedName)
         {
-            ObfuscatedName = obfuscatedName;
         }
-
-        public string ObfuscatedName { get; }
     }
 }

@@ -276,7 +276,7 @@ namespace GameAssembly
             });
         }
 
-        /// <summary>A field of the StringView whose unboxed data is at data.</summary>
+        /// <summary>A field of the value type whose unboxed data is at data.</summary>
         private static ref T Field<T>(IntPtr data, NativeField field) where T : unmanaged => ref NativeRuntime.At<T>(data - NativeRuntime.HeaderSize, field);
 
         private static void ViewWhole(IntPtr data, IntPtr str)

@@ -12,9 +12,9 @@ namespace GameAssembly
         public const string Dll = "mscorlib.dll";
         public const int ListCtor = 1, ListAdd = 2, ListCount = 3, ListItem = 4;
         public const int QueueCtor = 11, QueueCount = 12, QueueDequeue = 13;
-        public const int DictionaryContainsKey = 21, DictionaryCount = 22;
+        public const int DictionaryContainsKey = 21;
 
-        public static NativeClass Object, String, Boolean, Byte, Char, Int32, Int64, Pointer, Array, Exception, RuntimeType;
+        public static NativeClass String, Boolean, Byte, Char, Int32, Int64, Pointer, Array, Exception, RuntimeType;
         public static NativeClass Stream, ReadOnlySpan, List, Queue, Dictionary;
         public static NativeField ExceptionMessage, TypeHandle;
         /// <summary>The managed string and primitives that Il2CppClassPointerStore maps.</summary>
@@ -25,7 +25,6 @@ namespace GameAssembly
 
         internal static void Register()
         {
-            Object = Class("System", "Object", false, null);
             String = Class("System", "String", false, null);
             Boolean = Primitive("Boolean", 1);
             Byte = Primitive("Byte", 1);
@@ -68,7 +67,6 @@ namespace GameAssembly
             {
                 var key = c.Arguments[0];
                 c.Method(DictionaryContainsKey, "ContainsKey", 1, (self, args) => NativeRuntime.Box(Map(self).ContainsKey(Key(key, Slot(key, args[0])))));
-                c.Method(DictionaryCount, "get_Count", 0, (self, args) => NativeRuntime.Box(Map(self).Count));
             });
         }
 
