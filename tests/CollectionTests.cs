@@ -28,6 +28,7 @@ namespace Tests
             Assert.Equal(queue, list.entries.Pointer);
             list.entries = null;
             Assert.Null(list.entries);
+            Assert.Throws<Il2CppException>(() => list.AddRange(new Generic.IEnumerable<int>(source)));
         }
 
         [Fact]
