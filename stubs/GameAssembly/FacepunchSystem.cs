@@ -177,7 +177,8 @@ namespace GameAssembly
                 var allocator = c.Field("_allocator", UnityCollections.Allocator);
                 var maxSupportedCapacity = c.Field("MaxSupportedCapacity", Mscorlib.Int32, isStatic: true);
                 c.StaticInit = () => *(int*)maxSupportedCapacity.StaticAddress = MaxSupportedCapacity;
-                // The buffer's pointer, length and allocator, as NativeArray`1 lays them out.
+                // The buffer's pointer, length and allocator, where NativeArray`1 lays them out in _buffer.
+                int lengthAt = bufferType.Fields[1].Offset - NativeRuntime.HeaderSize, allocatorAt = bufferType.Fields[2].Offset - NativeRuntime.HeaderSize;
                 ref IntPtr Data(IntPtr self) => ref NativeRuntime.At<IntPtr>(self, buffer);
                 void Allocate(IntPtr self, int size)
                 {
@@ -185,13 +186,13 @@ namespace GameAssembly
                     Data(self) = (IntPtr)NativeMemory.AllocZeroed((nuint)size);
                     if (old != IntPtr.Zero)
                         Buffer.MemoryCopy((void*)old, (void*)Data(self), size, NativeRuntime.At<int>(self, length));
-                    NativeRuntime.At<int>(self, buffer, 8) = size;
+                    NativeRuntime.At<int>(self, buffer, lengthAt) = size;
                     NativeRuntime.At<int>(self, capacity) = size;
                 }
                 c.Method(100663642, ".ctor", 3, (self, args) =>
                 {
                     Allocate(self, *(int*)args[0]);
-                    NativeRuntime.At<int>(self, buffer, 12) = NativeRuntime.At<int>(self, allocator) = *(int*)args[1];
+                    NativeRuntime.At<int>(self, buffer, allocatorAt) = NativeRuntime.At<int>(self, allocator) = *(int*)args[1];
                     NativeRuntime.At<bool>(self, disposeArray) = *(bool*)args[2];
                     return IntPtr.Zero;
                 });
