@@ -29,7 +29,7 @@ namespace Il2CppInterop.Runtime
         public static void il2cpp_field_static_get_value(IntPtr field, void* value)
         {
             var f = NativeRuntime.From<NativeField>(field);
-            Buffer.MemoryCopy((void*)f.StaticAddress, value, f.Type.ValueSize, f.Type.ValueSize);
+            Buffer.MemoryCopy((void*)StaticAddress(f), value, f.Type.ValueSize, f.Type.ValueSize);
         }
 
         /// <summary>A reference-type value is the object pointer itself; a value type's is copied from the pointer.</summary>
@@ -37,10 +37,14 @@ namespace Il2CppInterop.Runtime
         {
             var f = NativeRuntime.From<NativeField>(field);
             if (f.Type.IsValueType)
-                Buffer.MemoryCopy(value, (void*)f.StaticAddress, f.Type.ValueSize, f.Type.ValueSize);
+                Buffer.MemoryCopy(value, (void*)StaticAddress(f), f.Type.ValueSize, f.Type.ValueSize);
             else
-                *(IntPtr*)f.StaticAddress = (IntPtr)value;
+                *(IntPtr*)StaticAddress(f) = (IntPtr)value;
         }
+
+        /// <summary>A static field has storage once its class is initialised; before that, none.</summary>
+        private static IntPtr StaticAddress(NativeField f) =>
+            f.StaticAddress != IntPtr.Zero ? f.StaticAddress : throw new NullReferenceException("The field's class is not initialised.");
 
         public static IntPtr il2cpp_object_new(IntPtr klass) => NativeRuntime.New(Class(klass));
 

@@ -46,6 +46,8 @@ namespace Tests
         [Fact]
         public void ReadsEachDataBlockAtItsFullSize()
         {
+            // Read before the game's code has touched the class: the proxy initialises it.
+            Assert.Equal(new byte[146], Bytes(_PrivateImplementationDetails_.F414E3C64B35796CE529E5236D65E8E9224860A46100250E1BF3020F76F479D3));
             Assert.Equal(Set("33DAA2024789BBE75E9FAFC0E6CFCF187E27AF96F92D0E750C6F9C629B27EC8B", 1321), Bytes(_PrivateImplementationDetails_.Field33DAA2024789BBE75E9FAFC0E6CFCF187E27AF96F92D0E750C6F9C629B27EC8B));
             Assert.Equal(Set("E04CF4E7B5705BF86CF6A99EADE3BF274DEEAA7EE832A780C0A5A44A8D4BA701", 2620), Bytes(_PrivateImplementationDetails_.E04CF4E7B5705BF86CF6A99EADE3BF274DEEAA7EE832A780C0A5A44A8D4BA701));
             Assert.Equal(Set("F414E3C64B35796CE529E5236D65E8E9224860A46100250E1BF3020F76F479D3", 146), Bytes(_PrivateImplementationDetails_.F414E3C64B35796CE529E5236D65E8E9224860A46100250E1BF3020F76F479D3));
@@ -58,6 +60,7 @@ namespace Tests
             for (int i = 0; i < size; i++)
                 bytes[i] = (byte)(i * 7 + size);
             var klass = IL2CPP.GetIl2CppClass("Facepunch.System.dll", "", "<PrivateImplementationDetails>");
+            IL2CPP.il2cpp_runtime_class_init(klass);
             fixed (byte* data = bytes)
                 IL2CPP.il2cpp_field_static_set_value(IL2CPP.GetIl2CppField(klass, name), data);
             return bytes;

@@ -23,7 +23,8 @@ namespace GameAssembly
         public readonly NativeClass Type;
         /// <summary>Counted from the start of the object, header included.</summary>
         public int Offset;
-        /// <summary>The static value's storage; 0 for an instance field.</summary>
+        public bool IsStatic;
+        /// <summary>The static value's storage, made when its class is initialised; 0 until then.</summary>
         public IntPtr StaticAddress;
 
         public NativeField(string name, NativeClass type)
@@ -99,11 +100,9 @@ namespace GameAssembly
 
         public unsafe NativeField Field(string name, NativeClass type, bool isStatic = false)
         {
-            var field = new NativeField(name, type);
+            var field = new NativeField(name, type) { IsStatic = isStatic };
             int size = type.ValueSize, align = Math.Min(size, 8);
-            if (isStatic)
-                field.StaticAddress = (IntPtr)NativeMemory.AllocZeroed((nuint)size);
-            else
+            if (!isStatic)
             {
                 field.Offset = (Size + align - 1) / align * align;
                 Size = field.Offset + size;
@@ -269,6 +268,8 @@ namespace GameAssembly
             if (klass.Initialised)
                 return;
             klass.Initialised = true;
+            foreach (var field in klass.Fields.Where(f => f.IsStatic))
+                field.StaticAddress = (IntPtr)NativeMemory.AllocZeroed((nuint)field.Type.ValueSize);
             klass.StaticInit?.Invoke();
         }
     }

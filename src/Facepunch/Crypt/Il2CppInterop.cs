@@ -127,6 +127,7 @@ public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
     static _PrivateImplementationDetails_()
     {
         Il2CppClassPointerStore<_PrivateImplementationDetails_>.NativeClassPtr = IL2CPP.GetIl2CppClass("Facepunch.System.dll", "", "<PrivateImplementationDetails>");
+        IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<_PrivateImplementationDetails_>.NativeClassPtr);
         // Fields are looked up by their exact native names.
         NativeFieldInfoPtr_33DAA2024789BBE75E9FAFC0E6CFCF187E27AF96F92D0E750C6F9C629B27EC8B = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_PrivateImplementationDetails_>.NativeClassPtr, "33DAA2024789BBE75E9FAFC0E6CFCF187E27AF96F92D0E750C6F9C629B27EC8B");
         NativeFieldInfoPtr_E04CF4E7B5705BF86CF6A99EADE3BF274DEEAA7EE832A780C0A5A44A8D4BA701 = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<_PrivateImplementationDetails_>.NativeClassPtr, "E04CF4E7B5705BF86CF6A99EADE3BF274DEEAA7EE832A780C0A5A44A8D4BA701");
