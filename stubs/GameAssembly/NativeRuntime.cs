@@ -98,7 +98,7 @@ namespace GameAssembly
             Size = parent.Size;
         }
 
-        public unsafe NativeField Field(string name, NativeClass type, bool isStatic = false)
+        public NativeField Field(string name, NativeClass type, bool isStatic = false)
         {
             var field = new NativeField(name, type) { IsStatic = isStatic };
             int size = type.ValueSize, align = Math.Min(size, 8);
