@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 
@@ -44,20 +43,20 @@ public sealed class StringView : Il2CppSystem.ValueType
 		[CallerCount(0)]
 		get
 		{
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			nint num = default(nint);
 			nint* intPtr = null;
 			// Instance calls on a value type pass the unboxed data pointer as the receiver, not
 			// the box itself; passing the box would make the native method read the object header
 			// as its fields.
-			nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Length_Public_get_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)intPtr, ref num);
+			nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Length_Public_get_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)intPtr, ref num);
 			// Any managed exception thrown natively comes back through num and is rethrown here,
 			// before the result pointer is touched, since the result is not valid when an
 			// exception occurred.
 			Il2CppException.RaiseExceptionIfNecessary(num);
 			// The runtime returns primitive results boxed, so the int is read by unboxing the
 			// returned object.
-			return *(int*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+			return *(int*)IL2CPP.il2cpp_object_unbox(num2);
 		}
 	}
 
@@ -72,7 +71,7 @@ public sealed class StringView : Il2CppSystem.ValueType
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
 		*ptr = IL2CPP.ManagedStringToIl2Cpp(source);
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref num);
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
 	}
 
@@ -95,7 +94,7 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)view));
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(view));
 		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_op_Implicit_Public_Static_ReadOnlySpan_1_Char_StringView_0, 0, (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
 		return new Il2CppSystem.ReadOnlySpan<char>(num2);
@@ -107,7 +106,7 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)view));
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(view));
 		nint ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_op_Explicit_Public_Static_String_StringView_0, 0, (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
 		// The returned runtime string is copied into a managed string, so later changes to the
@@ -119,10 +118,10 @@ public sealed class StringView : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 3481124, XrefRangeEnd = 3481126, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe override string ToString()
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint num = default(nint);
 		nint* intPtr = null;
-		nint ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToString_Public_Virtual_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)intPtr, ref num);
+		nint ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToString_Public_Virtual_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)intPtr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
 		return IL2CPP.Il2CppStringToManaged(ptr);
 	}
@@ -130,38 +129,38 @@ public sealed class StringView : Il2CppSystem.ValueType
 	[CallerCount(0)]
 	public unsafe override int GetHashCode()
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint num = default(nint);
 		nint* intPtr = null;
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)intPtr, ref num);
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)intPtr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(int*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(int*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 3481126, XrefRangeEnd = 3481131, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe override bool Equals(Il2CppSystem.Object obj)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
-		*ptr = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)(object)obj);
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref num);
+		*ptr = IL2CPP.Il2CppObjectBaseToPtr(obj);
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	[CallerCount(3)]
 	[CachedScanResults(RefRangeStart = 3481131, RefRangeEnd = 3481134, XrefRangeStart = 3481131, XrefRangeEnd = 3481131, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe bool Equals(StringView otherSv)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)otherSv));
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Boolean_StringView_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref num);
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(otherSv));
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Boolean_StringView_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	[CallerCount(0)]
@@ -170,11 +169,11 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[2];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)left));
-		*(nint*)((nuint)(nint)ptr + (nuint)1uL * (nuint)sizeof(nint)) = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)right));
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(left));
+		ptr[1] = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(right));
 		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_op_Equality_Public_Static_Boolean_StringView_StringView_0, 0, (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	[CallerCount(0)]
@@ -183,36 +182,36 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[2];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)left));
-		*(nint*)((nuint)(nint)ptr + (nuint)1uL * (nuint)sizeof(nint)) = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)right));
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(left));
+		ptr[1] = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(right));
 		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_op_Inequality_Public_Static_Boolean_StringView_StringView_0, 0, (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	[CallerCount(0)]
 	public unsafe bool StartsWith(StringView other)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)other));
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_StartsWith_Public_Boolean_StringView_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref num);
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(other));
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_StartsWith_Public_Boolean_StringView_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 3481148, XrefRangeEnd = 3481149, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe bool Contains(StringView other)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint num = default(nint);
 		nint* ptr = stackalloc nint[1];
-		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)other));
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Contains_Public_Boolean_StringView_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref num);
+		*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(other));
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Contains_Public_Boolean_StringView_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref num);
 		Il2CppException.RaiseExceptionIfNecessary(num);
-		return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 	}
 
 	/// <summary>
@@ -276,12 +275,12 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		get
 		{
-			nint ptr = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__source));
+			nint ptr = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__source));
 			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)ptr);
 		}
 		set
 		{
-			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			nint ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The reference store goes through the GC write barrier so the runtime collector sees
 			// the new string; a raw pointer write here could let the string be collected while
 			// still referenced.
@@ -293,12 +292,12 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		get
 		{
-			nint ptr = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__start));
+			nint ptr = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__start));
 			return *(int*)ptr;
 		}
 		set
 		{
-			*(int*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__start)) = value;
+			*(int*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__start)) = value;
 		}
 	}
 
@@ -306,12 +305,12 @@ public sealed class StringView : Il2CppSystem.ValueType
 	{
 		get
 		{
-			nint ptr = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__end));
+			nint ptr = (nint)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__end));
 			return *(int*)ptr;
 		}
 		set
 		{
-			*(int*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__end)) = value;
+			*(int*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__end)) = value;
 		}
 	}
 
@@ -332,7 +331,7 @@ public sealed class StringView : Il2CppSystem.ValueType
 				nint num = default(nint);
 				// Reads the native static field; a zero pointer means no instance is set, and this
 				// returns null in that case.
-				IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_Instance, (void*)(&num));
+				IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_Instance, &num);
 				// The object pool returns a proxy for the native pointer, so callers need not
 				// allocate a new wrapper themselves.
 				return (num == 0) ? null : Il2CppObjectPool.Get<ComparerIgnoreCase>(num);
@@ -340,37 +339,37 @@ public sealed class StringView : Il2CppSystem.ValueType
 			set
 			{
 				// A null value is stored as a zero pointer, clearing the native static field.
-				IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr_Instance, (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)(object)value));
+				IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr_Instance, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
 		[CallerCount(0)]
 		public override unsafe bool Equals(StringView x, StringView y)
 		{
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			nint num = default(nint);
 			nint* ptr = stackalloc nint[2];
-			*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)x));
-			*(nint*)((nuint)(nint)ptr + (nuint)1uL * (nuint)sizeof(nint)) = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)y));
+			*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(x));
+			ptr[1] = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(y));
 			// The method is looked up virtually on the actual native object, so a native subclass
 			// override runs rather than this base implementation.
-			nint num2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_StringView_StringView_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, ref num);
+			nint num2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_StringView_StringView_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref num);
 			Il2CppException.RaiseExceptionIfNecessary(num);
-			return *(bool*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+			return *(bool*)IL2CPP.il2cpp_object_unbox(num2);
 		}
 
 		[CallerCount(0)]
 		public override unsafe int GetHashCode(StringView obj)
 		{
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			nint num = default(nint);
 			nint* ptr = stackalloc nint[1];
-			*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)(object)obj));
+			*ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(obj));
 			// Same virtual dispatch as Equals, so hashing and equality stay consistent with any
 			// override.
-			nint num2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)this), NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_StringView_0), IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, ref num);
+			nint num2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_StringView_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref num);
 			Il2CppException.RaiseExceptionIfNecessary(num);
-			return *(int*)(nint)IL2CPP.il2cpp_object_unbox(num2);
+			return *(int*)IL2CPP.il2cpp_object_unbox(num2);
 		}
 
 		[CallerCount(0)]
@@ -382,7 +381,7 @@ public sealed class StringView : Il2CppSystem.ValueType
 			nint* intPtr = null;
 			// The comparer is a reference type, so the receiver is the object pointer itself and
 			// is not unboxed, unlike the StringView calls.
-			nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)intPtr, ref num);
+			nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref num);
 			Il2CppException.RaiseExceptionIfNecessary(num);
 		}
 
