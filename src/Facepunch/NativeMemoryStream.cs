@@ -16,10 +16,10 @@ namespace Facepunch
             Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Resolves the override on the object's actual native class, so a native subclass's
             // Flush runs rather than this class's slot.
-            var NativeFieldInfoPtr_ = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_Flush_Public_Virtual_Void_0);
+            var virtualMethodPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_Flush_Public_Virtual_Void_0);
             System.IntPtr exc = default;
             // Any native exception is left in exc instead of unwinding across the native boundary.
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeFieldInfoPtr_, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(virtualMethodPtr, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
             // Turns a captured native exception into a managed throw. Skipping this would silently
             // swallow failures.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -203,9 +203,9 @@ namespace Facepunch
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Like every virtual member here, this resolves on the runtime class so that
                 // native overrides are respected.
-                var NativeFieldInfoPtr_ = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_CanRead_Public_Virtual_get_Boolean_0);
+                var virtualMethodPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_CanRead_Public_Virtual_get_Boolean_0);
                 System.IntPtr exc = default;
-                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeFieldInfoPtr_, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(virtualMethodPtr, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // The returned bool comes back boxed and is unboxed in place. A null result would
                 // fail here, which can happen only if the invoke raised, and that is handled just
@@ -220,9 +220,9 @@ namespace Facepunch
             get
             {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                var NativeFieldInfoPtr_ = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_CanSeek_Public_Virtual_get_Boolean_0);
+                var virtualMethodPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_CanSeek_Public_Virtual_get_Boolean_0);
                 System.IntPtr exc = default;
-                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeFieldInfoPtr_, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(virtualMethodPtr, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // Unboxes the native bool result.
                 return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(result);
@@ -235,9 +235,9 @@ namespace Facepunch
             get
             {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                var NativeFieldInfoPtr_ = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_CanWrite_Public_Virtual_get_Boolean_0);
+                var virtualMethodPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_CanWrite_Public_Virtual_get_Boolean_0);
                 System.IntPtr exc = default;
-                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeFieldInfoPtr_, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(virtualMethodPtr, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // Unboxes the native bool result.
                 return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(result);
@@ -250,9 +250,9 @@ namespace Facepunch
             get
             {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                var NativeFieldInfoPtr_ = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_Length_Public_Virtual_get_Int64_0);
+                var virtualMethodPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_Length_Public_Virtual_get_Int64_0);
                 System.IntPtr exc = default;
-                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeFieldInfoPtr_, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(virtualMethodPtr, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // Length comes back as a boxed long even though the underlying _length field is an
                 // int.
@@ -266,9 +266,9 @@ namespace Facepunch
             get
             {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                var NativeFieldInfoPtr_ = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_Position_Public_Virtual_get_Int64_0);
+                var virtualMethodPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMemoryStream.NativeMethodInfoPtr_get_Position_Public_Virtual_get_Int64_0);
                 System.IntPtr exc = default;
-                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeFieldInfoPtr_, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+                var result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(virtualMethodPtr, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // Position comes back widened to long from the int field, so any value up to
                 // int.MaxValue round-trips unchanged.
