@@ -29,12 +29,11 @@ public sealed class IntrusiveLinkedList<T> : Il2CppSystem.ValueType
 		{
 			// Called for its null check: a wrapper with no native object throws here before any
 			// native call is made.
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr exc = default(IntPtr);
-			void* ptr = null;
 			// The list is a value type, so the call gets the unboxed data pointer as its instance,
 			// not the boxed object pointer.
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Empty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref exc);
+			IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Empty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 			// A native exception comes back through exc and is rethrown here, before the result is
 			// read.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -47,10 +46,9 @@ public sealed class IntrusiveLinkedList<T> : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 3470389, XrefRangeEnd = 3470423, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe T Pop()
 	{
-		IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		void* ptr = null;
-		IntPtr value2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Pop_Public_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref exc);
+		IntPtr value2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Pop_Public_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		return IL2CPP.PointerToValueGeneric<T>(value2, false, true);
 	}

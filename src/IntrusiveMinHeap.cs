@@ -26,11 +26,10 @@ public sealed class IntrusiveMinHeap<T> : Il2CppSystem.ValueType
 		[CallerCount(0)]
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr exc = default(IntPtr);
-			void* ptr = null;
 			// The instance pointer is the unboxed data, matching a value-type receiver.
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Empty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref exc);
+			IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Empty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The boxed bool result is unboxed and read as one byte.
 			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(num);
@@ -41,12 +40,11 @@ public sealed class IntrusiveMinHeap<T> : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 3470484, RefRangeEnd = 3470505, XrefRangeStart = 3470478, XrefRangeEnd = 3470484, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe T Pop()
 	{
-		IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		void* ptr = null;
 		// Pop runs natively on the value's unboxed storage, so changes to the heap stay with this
 		// boxed copy.
-		IntPtr value2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Pop_Public_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref exc);
+		IntPtr value2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Pop_Public_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// If the native Pop returns null, the caller gets null or default for T.
 		return IL2CPP.PointerToValueGeneric<T>(value2, false, true);
