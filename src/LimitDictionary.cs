@@ -32,7 +32,7 @@ public class LimitDictionary<TKey, TValue> : Il2CppSystem.Collections.Generic.Di
 			// null for it.
 			IntPtr value2 = *(IntPtr*)(void*)value;
 			Il2CppSystem.Collections.Generic.Queue<TKey> result;
-			if (!(value2 == default(IntPtr)))
+			if (value2 != default(IntPtr))
 			{
 				// Reuses a pooled wrapper for the same native pointer instead of building a new
 				// one each time.
